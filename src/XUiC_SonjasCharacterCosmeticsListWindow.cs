@@ -233,7 +233,7 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
 
                 // If any lookup or the match fails, the original instructions are returned
                 // unchanged, so the setter behaves as in the base game.
-                matcher.MatchForward(false, new CodeMatch(OpCodes.Callvirt, refreshBindingsMethod));
+                matcher.MatchStartForward(new CodeMatch(OpCodes.Callvirt, refreshBindingsMethod));
 
                 if (matcher.IsInvalid)
                 {
