@@ -25,7 +25,7 @@ public static class TestGame
             started = true;
         }
         GameLoader.LoadItems();
-        global::Equipment.SetupCosmeticMapping();
+        Equipment.SetupCosmeticMapping();
     }
 
     public static XUiC_CharacterCosmeticWindowGroup Open()
@@ -39,8 +39,6 @@ public static class TestGame
     public static XUiC_SonjasCharacterCosmeticsListWindow Window(this XUiC_CharacterCosmeticWindowGroup group) => (XUiC_SonjasCharacterCosmeticsListWindow)group.characterCosmeticListWindow;
 
     public static List<string> Entries(this XUiC_SonjasCharacterCosmeticsListWindow window) => window.paginatedCosmeticGrid.entryList.Select(e => e.ItemClass?.Name).ToList();
-
-    public static Equipment PlayerEquipment(this XUiController controller) => controller.xui.PlayerEquipment.Equipment;
 
     public static void Select(this XUiC_SonjasCharacterCosmeticsListWindow window, string name) => window.cosmeticGrid.SelectedEntry = window.cosmeticGrid.entryList.First(e => e.ItemClass?.Name == name);
 

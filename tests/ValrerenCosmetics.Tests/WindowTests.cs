@@ -15,7 +15,7 @@ public class WindowTests
         TestGame.Start();
         group = TestGame.Open();
         window = group.Window();
-        equipment = window.PlayerEquipment();
+        equipment = window.xui.PlayerEquipment.Equipment;
     }
 
     private void Category(string name)
