@@ -526,10 +526,11 @@ public static class ValrerenCosmeticsPatch {
         // the hash can turn negative.
         foreach (char c in s) hash = ((hash << 5) + hash) + c;
 
-        // Abs makes the value non-negative, so the modulo gives 0 to 494,999 and the result lies
-        // from 5000 to 499,999. For "a", 177670 % 495000 = 177670, so the id is 182670. For "ab",
-        // the hash is 177670 * 33 + 98 = 5863208, which mod 495000 is 418208, giving id 423208.
-        hash = System.Math.Abs(hash);
+        // Abs of the remainder makes the value non-negative (even for int.MinValue, whose own Abs
+        // overflows), so the modulo gives 0 to 494,999 and the result lies from 5000 to 499,999.
+        // For "a", 177670 % 495000 = 177670, so the id is 182670. For "ab", the hash is 177670 *
+        // 33 + 98 = 5863208, which mod 495000 is 418208, giving id 423208.
+        hash = System.Math.Abs(hash % 495000);
 
         // Modulo 495,000 + 5000 pushes everything into the Custom buffer zone.
         // It will NEVER be 1-100.

@@ -46,7 +46,14 @@ public class XUiC_PaginatedCharacterCosmeticList : XUiC_CharacterCosmeticList
         for (int i = 0; i < entryList.Count; i++)
         {
             int index = currentPage * entryList.Count + i;
-            entryList[i].ItemClass = index < cosmeticList.Count ? cosmeticList[index] : null;
+            ItemClass item = index < cosmeticList.Count ? cosmeticList[index] : null;
+            // An entry given another piece is no longer the chosen one, so Apply never checks one
+            // piece and wears the previewed other.
+            if (entryList[i] == SelectedEntry && entryList[i].ItemClass != item)
+            {
+                SelectedEntry = null;
+            }
+            entryList[i].ItemClass = item;
             entryList[i].IsDirty = true;
         }
     }

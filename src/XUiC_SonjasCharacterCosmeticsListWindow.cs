@@ -291,8 +291,8 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
     public void BtnApply_OnPressed(XUiController _sender, int _mouseButton)
     {
         // IsUnlocked returns whether the selected entry may be used and, if not, which entitlement
-        // set would unlock it.
-        var (isUnlocked, setName) = this.cosmeticGrid.SelectedEntry.IsUnlocked();
+        // set would unlock it; with no entry selected there is nothing to apply.
+        var (isUnlocked, setName) = this.cosmeticGrid.SelectedEntry?.IsUnlocked() ?? (false, EntitlementSetEnum.None);
         if (!isUnlocked && setName != EntitlementSetEnum.None)
         {
             // The store callback marks the window dirty so the next Update rebuilds the list with
@@ -323,7 +323,7 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
     /// </summary>
     public void BtnApplySet_OnPressed(XUiController _sender, int _mouseButton)
     {
-        if (!this.cosmeticGrid.SelectedEntry.IsUnlocked().Item1)
+        if (this.cosmeticGrid.SelectedEntry?.IsUnlocked().Item1 != true)
         {
             return;
         }

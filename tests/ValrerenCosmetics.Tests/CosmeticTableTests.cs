@@ -90,10 +90,11 @@ public class CosmeticTableTests
     [Fact]
     public void IdsComeFromTheNameHashAndCollisionsProbeUpwardInSortedOrder()
     {
-        // "aa" and "gwge" hash to the same id; "aa" sorts first and takes it.
-        Mods(("Mod", "gwge\naa\na"));
+        // "aa" and "gwge" hash to the same id; "aa" sorts first and takes it. "sampleHatjihpvhs"
+        // hashes to int.MinValue.
+        Mods(("Mod", "gwge\naa\na\nsampleHatjihpvhs"));
         Load();
-        Assert.Equal(new Dictionary<int, string> { [182670] = "a", [423207] = "aa", [423208] = "gwge" }, Equipment.CosmeticMappingIDString);
+        Assert.Equal(new Dictionary<int, string> { [182670] = "a", [423207] = "aa", [423208] = "gwge", [178648] = "sampleHatjihpvhs" }, Equipment.CosmeticMappingIDString);
 
         Equipment.CosmeticMappingIDString.Clear();
         Equipment.AddCosmeticMapping(182670, "taken");

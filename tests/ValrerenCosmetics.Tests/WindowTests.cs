@@ -135,6 +135,13 @@ public class WindowTests
         Assert.True(window.IsDirty);
         Assert.Equal(new[] { 0, 0, 0, 0 }, equipment.cosmeticSlots);
         Assert.Null(Drawn());
+
+        // A free hat moved into the chosen entry neither unlocks the previewed one nor is applied.
+        Search("red");
+        window.btnApply.Press();
+        Press("btnApplySet");
+        Assert.Null(window.cosmeticGrid.SelectedEntry);
+        Assert.Equal(new[] { 0, 0, 0, 0 }, equipment.cosmeticSlots);
     }
 
     [Fact]
