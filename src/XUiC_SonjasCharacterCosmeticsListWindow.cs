@@ -1,7 +1,8 @@
 /*
  * Replaces the game's cosmetics list window with one that drives a paginated grid, and uses
  * Harmony patches to make the surrounding game code work with it. Init wires up the buttons, the
- * search box and the category list, and stores the window in the static HarmonyPatches._class.
+ * search box and the category list, and stores the window in the static
+ * HarmonyPatches.cosmeticsListWindow.
  * Typing, category changes and store callbacks set IsDirty, and Update then rebuilds the filtered
  * item list and hands it to the grid. A postfix on the base binding getter supplies the paging
  * values, the window-group prefixes route setup and slot changes to this window, and a transpiler
@@ -100,7 +101,7 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
         /// Written by Init; the unlock prefix below dereferences it, so that prefix needs Init to
         /// have run first.
         /// </summary>
-        public static XUiC_SonjasCharacterCosmeticsListWindow _class;
+        public static XUiC_SonjasCharacterCosmeticsListWindow cosmeticsListWindow;
 
         // --- PATCH ---
         // This patch replaces the original XUiC_CharacterCosmeticEntry.Equipment_CosmeticUnlocked method.
@@ -128,7 +129,7 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
             if (__instance.Owner.SelectedEntry == __instance)
             {
                 ((XUiController)__instance.Owner).RefreshBindings();
-                _class.RefreshBindings();
+                cosmeticsListWindow.RefreshBindings();
             }
             __instance.IsDirty = true;
             return false; // Skip the original method
@@ -249,14 +250,15 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
     }
 
     /// <summary>
-    /// Must run before any patched code uses HarmonyPatches._class. It expects children with ids
-    /// btnApply, btnApplySet and searchInput, plus a category list and a paginated list.
+    /// Must run before any patched code uses HarmonyPatches.cosmeticsListWindow. It expects
+    /// children with ids btnApply, btnApplySet and searchInput, plus a category list and a
+    /// paginated list.
     /// </summary>
     public override void Init()
     {
         // Runs the plain XUiController.Init, bypassing the base list window's Init.
         HarmonyPatches.BaseInit(this);
-        HarmonyPatches._class = this;
+        HarmonyPatches.cosmeticsListWindow = this;
 
         this.categoryList = base.GetChildByType<XUiC_CategoryList>();
         this.paginatedCosmeticGrid = base.GetChildByType<XUiC_PaginatedCharacterCosmeticList>();

@@ -51,7 +51,7 @@ public class WindowTests
     [Fact]
     public void WindowInitWiresChildrenGridButtonsSearchAndCategories()
     {
-        Assert.Same(window, XUiC_SonjasCharacterCosmeticsListWindow.HarmonyPatches._class);
+        Assert.Same(window, XUiC_SonjasCharacterCosmeticsListWindow.HarmonyPatches.cosmeticsListWindow);
         Assert.Same(window.paginatedCosmeticGrid, window.cosmeticGrid);
         Assert.Same(window, window.cosmeticGrid.Owner);
         // The copied controller Init ran the children's own Init.
