@@ -128,7 +128,7 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
             // window; the entry is still marked dirty in every case so it redraws.
             if (__instance.Owner.SelectedEntry == __instance)
             {
-                ((XUiController)__instance.Owner).RefreshBindings();
+                __instance.Owner.RefreshBindings();
                 cosmeticsListWindow.RefreshBindings();
             }
             __instance.IsDirty = true;
@@ -209,7 +209,7 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
         public class XUiC_CharacterCosmeticList_SelectedEntry_Patch
         {
             [HarmonyTranspiler]
-            public static System.Collections.Generic.IEnumerable<CodeInstruction> Transpiler(System.Collections.Generic.IEnumerable<CodeInstruction> instructions)
+            public static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions)
             {
                 // The second lookup finds the RefreshBindings declared in this class, which hides
                 // the inherited one.
@@ -271,15 +271,14 @@ public class XUiC_SonjasCharacterCosmeticsListWindow : XUiC_CharacterCosmeticsLi
         this.btnApply = base.GetChildById("btnApply").GetChildByType<XUiC_SimpleButton>();
         this.btnApply.OnPressed += this.BtnApply_OnPressed;
 
-        XUiC_SimpleButton xuiC_SimpleButton = base.GetChildById("btnApplySet").GetChildByType<XUiC_SimpleButton>();
-        xuiC_SimpleButton.OnPressed += this.BtnApplySet_OnPressed;
+        base.GetChildById("btnApplySet").GetChildByType<XUiC_SimpleButton>().OnPressed += this.BtnApplySet_OnPressed;
 
         // The search box is optional: without it, filterText is set only by whatever else writes
         // it.
         this.txtInput = (XUiC_TextInput)base.GetChildById("searchInput");
         if (this.txtInput != null)
         {
-            this.txtInput.OnChangeHandler += new XUiEvent_InputOnChangedEventHandler(HandleOnChangedHandler);
+            this.txtInput.OnChangeHandler += this.HandleOnChangedHandler;
             this.txtInput.Text = "";
         }
         
