@@ -535,7 +535,7 @@ public static class ValrerenCosmeticsPatch {
         // Modulo 495,000 + 5000 pushes everything into the Custom buffer zone.
         // It will NEVER be 1-100.
         // It will NEVER be the 500s.
-        return 5000 + (hash % 495000);
+        return 5000 + hash;
     }
 }
 // Patches to add new custom cosmetics to the game - End
